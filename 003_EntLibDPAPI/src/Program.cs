@@ -8,15 +8,15 @@ namespace EntLibDPAPI
         {
             // The name must match a symmetric provider configured for the application; the string
             // overload returns the ciphertext as Base64 text.
-            string x = Microsoft.Practices.EnterpriseLibrary.Security.Cryptography.Cryptographer.EncryptSymmetric("RC2CryptoServiceProvider", "Sample_User");
+            string text = Microsoft.Practices.EnterpriseLibrary.Security.Cryptography.Cryptographer.EncryptSymmetric("RC2CryptoServiceProvider", "Sample_User");
 
-            Console.WriteLine("密文:" + x);
+            Console.WriteLine("密文:" + text);
             Console.WriteLine("------------------------------------------------");
 
             // Decryption must use the same provider name and key as encryption.
-            x = Microsoft.Practices.EnterpriseLibrary.Security.Cryptography.Cryptographer.DecryptSymmetric("RC2CryptoServiceProvider",x);
+            text = Microsoft.Practices.EnterpriseLibrary.Security.Cryptography.Cryptographer.DecryptSymmetric("RC2CryptoServiceProvider",text);
 
-            Console.WriteLine("原文:" + x);
+            Console.WriteLine("原文:" + text);
         }
     }
 }
